@@ -1,0 +1,28 @@
+using UnityEngine;
+
+
+public class Motion2 : MonoBehaviour
+{
+    public float motion;
+    public float velocity = 1000f;
+
+    public WheelJoint2D motorFrontWheel;
+    public bool activeMotion;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    void FixedUpdate()
+    {
+        if(activeMotion)
+        {
+            motion = Input.GetAxisRaw("Horizontal") * velocity;
+
+            JointMotor2D heMotor = new JointMotor2D() { motorSpeed = motion, maxMotorTorque = 10000 };
+
+            motorFrontWheel.motor = heMotor;
+        }
+    }
+}
