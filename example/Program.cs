@@ -31,8 +31,9 @@ foreach (string command in args.TakeWhile(command => !Application.quitting))
     }
     if (word[0] == "touch")
     {
-        target?.SendMessage("OnTriggerEnter2D", new Collider2D { gameObject = Find(word[2]) });
-        target?.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = Find(word[2]) });
+        GameObject by = Find(word[2]);
+        target?.SendMessage("OnTriggerEnter2D", new Collider2D { gameObject = by });
+        target?.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = by });
     }
     if (word[0] == "move")
     {
