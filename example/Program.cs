@@ -1,4 +1,4 @@
-// The host: plays Unity's part for src/ and is the program's start; the README gives its commands.
+// The host: plays Unity's part for src/ and is the program's start.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -19,11 +19,9 @@ foreach (string command in args.TakeWhile(command => !Application.quitting))
     {
         foreach (string message in new[] { "FixedUpdate", "Update" })
         {
-            foreach (GameObject live in GameObject.live.Where(live => live.activeSelf).ToList())
-            {
-                live.SendMessage(message);
-            }
+            GameObject.live.Where(live => live.activeSelf).ToList().ForEach(live => live.SendMessage(message));
         }
+        MonoBehaviour.routines.RemoveAll(routine => --((WaitForSeconds)routine.Current).frames < 1 && !routine.MoveNext());
     }
     if (word[0] == "click")
     {
@@ -43,7 +41,7 @@ foreach (string command in args.TakeWhile(command => !Application.quitting))
 foreach (GameObject live in GameObject.live.Where(live => live.activeSelf))
 {
     Console.WriteLine(live.name + ":" + string.Join(";", live.components.Select(component => " " + component.GetType().Name
-        + string.Concat(component.GetType().GetFields().Where(field => field.FieldType.IsValueType).Select(field => " " + field.Name + "=" + field.GetValue(component))))));
+        + string.Concat(component.GetType().GetFields().Where(field => field.FieldType.IsValueType).Select(field => $" {field.Name}={field.GetValue(component)}")))));
 }
 
 static GameObject Find(string name) => GameObject.live.FirstOrDefault(live => live.name == name && live.activeSelf);

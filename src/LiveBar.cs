@@ -12,12 +12,13 @@ public class LiveBar : MonoBehaviour
     public float lifeAdd;
     public GameObject cameraGameOver;
     public GameObject objectDead;
+    bool lowering;
 
     void Update()
     {
         lifeBar.fillAmount = actualLife / maxLife;
 
-        if(actualLife > 0)
+        if(actualLife > 0 && !lowering)
         {
             StartCoroutine(lowerLife());
         }
@@ -32,8 +33,10 @@ public class LiveBar : MonoBehaviour
 
     IEnumerator lowerLife()
     {
-        actualLife -= lifeLow;
+        lowering = true;
         yield return new WaitForSeconds(20f);
+        actualLife -= lifeLow;
+        lowering = false;
     }
 
     public void addLife()

@@ -1,4 +1,4 @@
-// The stand-in's UnityEngine.UI and UnityEngine.SceneManagement members; see UnityEngine.cs.
+// The stand-in's UI and SceneManagement members; see UnityEngine.cs.
 using System;
 
 namespace UnityEngine.UI

@@ -1,5 +1,4 @@
 // A plain stand-in for the UnityEngine members that src/ calls: Unity can't be had here.
-// No physics, drawing, sound or clock; example/Program.cs plays the engine's part.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -79,7 +78,15 @@ public class Behaviour : Component
 
 public class MonoBehaviour : Behaviour
 {
-    public void StartCoroutine(IEnumerator routine) => routine.MoveNext();
+    public static List<IEnumerator> routines = new List<IEnumerator>();
+
+    public void StartCoroutine(IEnumerator routine)
+    {
+        if (routine.MoveNext())
+        {
+            routines.Add(routine);
+        }
+    }
 }
 
 public class Camera : Behaviour { }
@@ -89,8 +96,7 @@ public class Collision2D : Component { }
 
 public class AudioSource : Behaviour
 {
-    public int plays;
-    public void Play() => plays++;
+    public void Play() { }
 }
 
 public class WheelJoint2D : Behaviour
@@ -113,7 +119,10 @@ public static class Input
     public static float GetAxisRaw(string axisName) => axis;
 }
 
-public record WaitForSeconds(float seconds);
+public class WaitForSeconds(float seconds)
+{
+    public float frames = seconds * 50;
+}
 
 public static class Debug
 {
