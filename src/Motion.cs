@@ -17,8 +17,8 @@ public class Motion : MonoBehaviour
     {
         motion = Input.GetAxisRaw("Horizontal") * velocity;
 
-        JointMotor2D heMotor = new JointMotor2D() { motorSpeed = motion, maxMotorTorque = 10000};
+        JointMotor2D motor = new JointMotor2D() { motorSpeed = motion, maxMotorTorque = 10000};
 
-        motorFrontWheel.motor = heMotor;
+        motorFrontWheel.motor = motor;
     }
 }
